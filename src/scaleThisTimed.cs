@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class scaleThisTimed : MonoBehaviour {
+public float scale;
+public float delayBeforeBegin;
+public float scaleUpTime;
+public float remainScaled;
+public float scaleDownTime;
+
+	void Update () {
+	}
+}
