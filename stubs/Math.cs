@@ -70,7 +70,7 @@ namespace UnityEngine
 			this.q = q;
 		}
 		
-		public static Quaternion identity => new Quaternion(SN.Quaternion.Identity);
+		internal static Quaternion identity => new Quaternion(SN.Quaternion.Identity);
 		
 		public static Quaternion Euler(float x, float y, float z) => new Quaternion(SN.Quaternion.CreateFromYawPitchRoll(y * Mathf.Deg2Rad, x * Mathf.Deg2Rad, z * Mathf.Deg2Rad));
 		
@@ -117,8 +117,8 @@ namespace UnityEngine
 	
 	public static class Mathf
 	{
-		public const float Deg2Rad = MathF.PI / 180;
-		public const float Rad2Deg = 180 / MathF.PI;
+		internal const float Deg2Rad = MathF.PI / 180;
+		internal const float Rad2Deg = 180 / MathF.PI;
 		
 		public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
 		
