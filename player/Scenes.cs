@@ -41,10 +41,9 @@ public static class Scenes
 		Make("MenuButtons").AddComponent<AudioSource>().gameObject.AddComponent<MenuButtons>();
 		Make("Buttons").AddComponent<Buttons>();
 		Make("FadeIn1").AddComponent<FadeIn1>();
-		Wire("missionScreen", "loadingScreen", "missionButtons", "purchasedButton", "cashOut", "heliSelectionScreen", "priceBar", "quitScreen",
-			"heliAnim1", "heliAnim2", "shopCamera", "shopBackButton", "shopDoneButton");
-		foreach (string heliName in new[] { "mi24", "mi17", "cobra", "tiger" })
-			Wire(heliName + "Camera", heliName + "SideBar", heliName + "ButtonHover");
+		string[] heliViews = new[] { "mi24", "mi17", "cobra", "tiger" }.SelectMany(heliName => new[] { heliName + "Camera", heliName + "SideBar", heliName + "ButtonHover" }).ToArray();
+		Wire(heliViews.Concat(new[] { "missionScreen", "loadingScreen", "missionButtons", "purchasedButton", "cashOut", "heliSelectionScreen", "priceBar",
+			"quitScreen", "heliAnim1", "heliAnim2", "shopCamera", "shopBackButton", "shopDoneButton" }).ToArray());
 	}
 	
 	static void Level()
