@@ -107,8 +107,9 @@ public static class Player
 			AudioSource sound = obj.GetComponent<AudioSource>();
 			if (sound != null)
 				line += " sound " + (sound.isPlaying ? "playing" : "stopped") + " volume " + sound.volume + " one-shots " + sound.oneShots;
-			if (obj.GetComponent<Animation>()?.lastPlayed != null)
-				line += " animation " + obj.GetComponent<Animation>().lastPlayed;
+			string clip = obj.GetComponent<Animation>()?.lastPlayed;
+			if (clip != null)
+				line += " animation " + clip;
 			Console.WriteLine(line);
 		}
 	}
