@@ -13,8 +13,8 @@ public class AnimSound : MonoBehaviour {
 	void Start () {
 	
 	}
-	//Update
-	void Update () {
+	//OnEnable
+	void OnEnable () {
 			// Plays only when the saved "isSound" setting is exactly 1.
 			if(PlayerPrefs.GetInt("isSound") == 1)
 			audio.PlayOneShot(animSound);

@@ -107,9 +107,9 @@ public class keyMouseOrbit : MonoBehaviour
 
     public static float ClampAngle(float angle,float min,float max)
     {
-        // Shifts by 180 once before clamping, e.g. 200 becomes 20.
-        if (angle < -180f) angle += 180f;
-        if (angle > 180f) angle -= 180f;
+        // Wraps once into -180..180 before clamping, e.g. 350 becomes -10.
+        if (angle < -180f) angle += 360f;
+        if (angle > 180f) angle -= 360f;
         return Mathf.Clamp(angle,min,max);
     }
 

@@ -42,10 +42,10 @@ private float gravityAdd;
 		translationSpeedY += Time.deltaTime * forceY;
 		translationSpeedZ += Time.deltaTime * forceZ;
 		
-		dampeningTime += Time.deltaTime;		
+		dampeningTime = Time.deltaTime;		
 		dampeningTargetAtNextSecond = translationSpeedX * dampening;
-		// Lerp clamps dampeningTime to 1, so after one second each frame multiplies speed by
-		// dampening; dampening 1 leaves it unchanged.
+		// Each frame moves the speed its share of a second toward speed times dampening, so a
+		// second scales it by about dampening; dampening 1 leaves it unchanged.
 		translationSpeedX = Mathf.Lerp(translationSpeedX, dampeningTargetAtNextSecond, dampeningTime);
 		dampeningTargetAtNextSecond = translationSpeedY * dampening;
 		translationSpeedY = Mathf.Lerp(translationSpeedY, dampeningTargetAtNextSecond, dampeningTime);

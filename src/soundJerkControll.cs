@@ -8,8 +8,10 @@ public class SoundJerkControll : MonoBehaviour
     public static bool check;
     public virtual void Awake()
     {
-        AudioListener.volume = 0f;
-        if (!check) Invoke("SoundOn",1.0f);
+        if (!check) {
+            AudioListener.volume = 0f;
+            Invoke("SoundOn",1.0f);
+        }
     }
 
     public virtual void SoundOn()

@@ -38,10 +38,10 @@ public class KitTests : PlayerTest
 		Transform blast = Find("blast(Clone)").transform;
 		AudioSource bang = Get<AudioSource>("blast(Clone)");
 		Assert.Equal(0.52f, blast.position.y, 3);
-		Assert.Equal(26, bang.oneShots);
+		Assert.Equal(1, bang.oneShots);
 		PlayerPrefs.SetInt("isSound", 0);
-		Type("wait 0.2");
-		Assert.Equal(26, bang.oneShots);
+		Type("active blast(Clone) off", "active blast(Clone) on", "wait 0.16");
+		Assert.Equal(1, bang.oneShots);
 		Type("wait 0.36");
 		Assert.Null(Find("blast(Clone)"));
 		Assert.False(On("activateThis"));

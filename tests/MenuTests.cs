@@ -202,5 +202,8 @@ public class MenuTests : PlayerTest
 		Assert.Equal(0, GUI.drawn.a);
 		Assert.True(SoundJerkControll.check);
 		Assert.Equal(1, AudioListener.volume);
+		Object.Instantiate(Find("SoundJerkControll"), orbit.position, orbit.rotation);
+		Type("wait 1.1");
+		Assert.Equal(1, AudioListener.volume);
 	}
 }
