@@ -215,9 +215,6 @@ public class MenuButtons : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		// Compared with activeSelf; it has the same effect as testing the flag directly.
-		bool b = true;
-		
         // Escape on the main menu opens the quit screen and freezes time; the second branch closes
         // it again.
         if (Input.GetKeyDown(KeyCode.Escape) && !quitScreen.activeSelf && !missionScreen.activeSelf && !heliSelectionScreen.activeSelf)
@@ -231,7 +228,7 @@ public class MenuButtons : MonoBehaviour
 			
 			menuMusic.Pause();
 		}
-        else if (Input.GetKeyDown(KeyCode.Escape) && quitScreen.activeSelf == b && !missionScreen.activeSelf)
+        else if (Input.GetKeyDown(KeyCode.Escape) && quitScreen.activeSelf && !missionScreen.activeSelf)
 		{
 			if(PlayerPrefs.GetInt("isSound") == 1)
 				audio.PlayOneShot(buttonSound);
@@ -245,7 +242,7 @@ public class MenuButtons : MonoBehaviour
 		
 		// This is a separate if, so one Escape press can close the quit screen and then be tested
 		// again here; the activeSelf checks stop it from also moving between screens.
-		if (Input.GetKeyDown(KeyCode.Escape) && missionScreen.activeSelf == b && !quitScreen.activeSelf && !heliSelectionScreen.activeSelf)
+		if (Input.GetKeyDown(KeyCode.Escape) && missionScreen.activeSelf && !quitScreen.activeSelf && !heliSelectionScreen.activeSelf)
         {
 			if(PlayerPrefs.GetInt("isSound") == 1)
 				audio.PlayOneShot(buttonSound);
@@ -253,7 +250,7 @@ public class MenuButtons : MonoBehaviour
 			missionScreen.SetActive(false);
 			heliSelectionScreen.SetActive(true);
 		}
-		else if(Input.GetKeyDown(KeyCode.Escape) && heliSelectionScreen.activeSelf == b && !quitScreen.activeSelf && !missionScreen.activeSelf)
+		else if(Input.GetKeyDown(KeyCode.Escape) && heliSelectionScreen.activeSelf && !quitScreen.activeSelf && !missionScreen.activeSelf)
 		{
 			if(PlayerPrefs.GetInt("isSound") == 1)
 				audio.PlayOneShot(buttonSound);
@@ -262,7 +259,7 @@ public class MenuButtons : MonoBehaviour
 		}
 		
 		// Runs every frame, so the banner follows whichever screen is currently open.
-		if(missionScreen.activeSelf == b || heliSelectionScreen.activeSelf == b)
+		if(missionScreen.activeSelf || heliSelectionScreen.activeSelf)
 			AdsManager.SharedObject().HideBanner();
 		else
 			AdsManager.SharedObject().ShowBanner();
@@ -295,18 +292,16 @@ public class MenuButtons : MonoBehaviour
 	/// </summary>
 	public virtual void Btn_Next()
 	{
-		bool b = true;
-		
 		if(PlayerPrefs.GetInt("isSound") == 1)
 			audio.PlayOneShot(buttonSound);
 		
-		if(mi24Camera.activeSelf == b)
+		if(mi24Camera.activeSelf)
 			MI17_Button();
-		else if(mi17Camera.activeSelf == b)
+		else if(mi17Camera.activeSelf)
 			Cobra_Button();
-		else if(cobraCamera.activeSelf == b)
+		else if(cobraCamera.activeSelf)
 			Tiger_Button();
-		else if(tigerCamera.activeSelf == b)
+		else if(tigerCamera.activeSelf)
 			MI24_Button();
 	}
 	
@@ -315,15 +310,13 @@ public class MenuButtons : MonoBehaviour
 	/// </summary>
 	public virtual void Btn_previous()
 	{
-		bool b = true;
-		
-		if(mi24Camera.activeSelf == b)
+		if(mi24Camera.activeSelf)
 			Tiger_Button();
-		else if(cobraCamera.activeSelf == b)
+		else if(cobraCamera.activeSelf)
 			MI17_Button();
-		else if(mi17Camera.activeSelf == b)
+		else if(mi17Camera.activeSelf)
 			MI24_Button();
-		else if(tigerCamera.activeSelf == b)
+		else if(tigerCamera.activeSelf)
 			Cobra_Button();
 	}
 	
@@ -333,8 +326,6 @@ public class MenuButtons : MonoBehaviour
 	/// </summary>
 	public virtual void StartMission()
 	{
-		bool b = true;
-			
 		if(PlayerPrefs.GetInt("isSound") == 1)
 			audio.PlayOneShot(buttonSound);
 		
@@ -344,13 +335,13 @@ public class MenuButtons : MonoBehaviour
 		
 		heliSelectionScreen.SetActive(false);
 		
-		if(mi24Camera.activeSelf == b)
+		if(mi24Camera.activeSelf)
 			PlayerPrefs.SetInt("HeliSelected", 1);
-		else if(mi17Camera.activeSelf == b)
+		else if(mi17Camera.activeSelf)
 			PlayerPrefs.SetInt("HeliSelected", 2);
-		else if(cobraCamera.activeSelf == b)
+		else if(cobraCamera.activeSelf)
 			PlayerPrefs.SetInt("HeliSelected", 3);
-		else if(tigerCamera.activeSelf == b)
+		else if(tigerCamera.activeSelf)
 			PlayerPrefs.SetInt("HeliSelected", 4);
 			
 		// Cleared so that returning to the menu later starts on the main menu again.
@@ -716,14 +707,12 @@ public class MenuButtons : MonoBehaviour
 	
 	public virtual void Purchase()
 	{
-		bool b = true;
-		
 		if(PlayerPrefs.GetInt("isSound") == 1)
 			audio.PlayOneShot(buttonSound);
 			
 		// The active camera decides which heli is bought. With MI24 or no camera active, nothing
 		// happens.
-		if(mi17Camera.activeSelf == b)
+		if(mi17Camera.activeSelf)
 		{
 			// Cash must be at least the price, so the balance never goes negative; for example
 			// 20000 - 18000 leaves 2000.
@@ -750,7 +739,7 @@ public class MenuButtons : MonoBehaviour
 				Invoke("HideCashOut", 2);
 			}
 		}
-		else if(cobraCamera.activeSelf == b)
+		else if(cobraCamera.activeSelf)
 		{
 			if(PlayerPrefs.GetInt("Cash") >= 34000)
 			{
@@ -770,7 +759,7 @@ public class MenuButtons : MonoBehaviour
 				Invoke("HideCashOut", 2);
 			}
 		}
-		else if(tigerCamera.activeSelf == b)
+		else if(tigerCamera.activeSelf)
 		{
 			if(PlayerPrefs.GetInt("Cash") >= 52000)
 			{
