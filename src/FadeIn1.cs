@@ -12,7 +12,7 @@ public class FadeIn1 : MonoBehaviour
     public virtual void OnGUI()
     {
         GUI.depth = drawDepth;
-        alpha += (float)(fadeDir * fadeSpeed) * Time.deltaTime;
+        alpha += fadeDir * fadeSpeed * Time.deltaTime;
         alpha = Mathf.Clamp01(alpha);
         // Capped at 0.8, so the first frame drops from 1 to 0.8. At 0.3/s it clears in about 2.7
         // s.
@@ -20,7 +20,7 @@ public class FadeIn1 : MonoBehaviour
         Color temp = GUI.color;
         temp.a = alpha;
         GUI.color = temp;
-        GUI.DrawTexture(new Rect(0f,0f,(float)Screen.width,(float)Screen.height),fadeOutTexture);
+        GUI.DrawTexture(new Rect(0f,0f,Screen.width,Screen.height),fadeOutTexture);
     }
 
     public virtual void fadeIn()

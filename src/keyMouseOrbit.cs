@@ -29,7 +29,7 @@ public class keyMouseOrbit : MonoBehaviour
     {
         // Touch positions start at the bottom-left, so this area leaves out the bottom fifth of
         // the screen.
-        TouchArea = new Rect((float)(Screen.width * 0),Screen.height * 0.2f,(float)Screen.width,Screen.height * 0.8f);
+        TouchArea = new Rect(0f,Screen.height * 0.2f,Screen.width,Screen.height * 0.8f);
         calibrateAccelerometer();
         Vector3 temp = transform.eulerAngles;
         // Overwrites the field defaults with the camera's current angles.
@@ -96,7 +96,7 @@ public class keyMouseOrbit : MonoBehaviour
                 distanceCurrent -= (currentMag.magnitude - prevMag.magnitude) / 2f;
             }
             distanceCurrent = Mathf.Clamp(distanceCurrent,distanceMin,distanceMax);
-            y = ClampAngle(y,(float)yMinLimit,(float)yMaxLimit);
+            y = ClampAngle(y,yMinLimit,yMaxLimit);
             // The offset is added after clamping, so the real pitch spans about -20.25..99.75.
             Quaternion rotation = Quaternion.Euler(y + 19.74528f,x,0f);
             Vector3 position = rotation * new Vector3(0f,0f,-distanceCurrent) + target.position;
