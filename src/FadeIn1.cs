@@ -17,9 +17,9 @@ public class FadeIn1 : MonoBehaviour
         // Capped at 0.8, so the first frame drops from 1 to 0.8. At 0.3/s it clears in about 2.7
         // s.
         if (alpha > 0.8f) alpha = 0.8f;
-        Color temp = GUI.color;
-        temp.a = alpha;
-        GUI.color = temp;
+        Color color = GUI.color;
+        color.a = alpha;
+        GUI.color = color;
         GUI.DrawTexture(new Rect(0f,0f,Screen.width,Screen.height),fadeOutTexture);
     }
 

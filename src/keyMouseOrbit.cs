@@ -31,10 +31,10 @@ public class keyMouseOrbit : MonoBehaviour
         // the screen.
         TouchArea = new Rect(0f,Screen.height * 0.2f,Screen.width,Screen.height * 0.8f);
         calibrateAccelerometer();
-        Vector3 temp = transform.eulerAngles;
+        Vector3 angles = transform.eulerAngles;
         // Overwrites the field defaults with the camera's current angles.
-        x = temp.y;
-        y = temp.x;
+        x = angles.y;
+        y = angles.x;
         distanceCurrent = distanceInitial;
         // Stops physics from spinning the camera.
         if (rigidbody) rigidbody.freezeRotation = true;
