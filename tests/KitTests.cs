@@ -1,4 +1,4 @@
-// The effects kit's placement scene (3): jobs 16 and 17.
+// The effects kit's placement scene (3).
 using UnityEngine;
 using Xunit;
 

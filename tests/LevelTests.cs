@@ -1,4 +1,4 @@
-// The level scenes (1 and 2): jobs 11 to 15.
+// The level scenes (1 and 2).
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// The menu scene (0): jobs 1 to 10.
+// The menu scene (0).
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
